@@ -1,0 +1,10 @@
+using UnityEngine;
+using System;
+
+/// <summary>
+/// An empty subclass, so code using the old name still compiles, with a warning.
+/// </summary>
+[Obsolete("GameThive is now called OneSignal. Please rename places where you use GameThrive to OneSignal including your AndroidManifest.xml if your app is for Android.")]
+public class GameThrive : OneSignal {
+   
+}
