@@ -128,7 +128,7 @@ public class SelectLevel : MonoBehaviour
                 iTween.MoveTo(map2.gameObject, iTween.Hash("x", mapposi1.x, "y", mapposi1.y, "z", mapposi1.z, "time", 1f, "delay", 0.4, "onComplete", "CheckLevelLocks2", "onCompleteTarget", gameObject));
                 BackBt.gameObject.SetActive(true);
             }
-            else if(count==2)
+            else if(count==2 || count==4)
             {
                 count = 3;
                 lvn = 30;

@@ -105,7 +105,7 @@ public class SelectLevelNew : MonoBehaviour
             
         }
 
-        if (xdiff < -0.5f && xdiff > 0.5f)
+        if (xdiff < -0.5f || xdiff > 0.5f)
         {
             isMoving = true;
         }
