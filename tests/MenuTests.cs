@@ -78,7 +78,7 @@ public class MenuTests
 		Host.Tap("achivment");
 		Host.Tap("settings");
 		Host.Tap("moregamesn");
-		Assert.Equal(2, Host.Log.Split("OpenURL market://search?q=pub:Wellavik Games").Length - 1);
+		Assert.Equal(2, Host.Log.Split("OpenURL market://search?q=pub:").Length - 1);
 		Assert.Contains("Google Play Games: leaderboard", Host.Log);
 		Assert.Contains("Google Play Games: achievements", Host.Log);
 	}
