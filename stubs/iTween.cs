@@ -45,8 +45,8 @@ public class iTween : MonoBehaviour
 		{
 			running = true;
 			from = transform.position;
-			foreach (var other in FindObjectsOfType<iTween>())
-				if (other.gameObject == gameObject && other.order < order) Destroy(other);
+			foreach (var other in gameObject.components.ToArray())
+				if (other is iTween && ((iTween)other).order < order) Destroy(other);
 		}
 		float time = Number(args, "time", 0);
 		float done = time <= 0 ? 1 : (Time.time - startAt) / time;
