@@ -42,7 +42,7 @@ public class wpobstacle : MonoBehaviour
 			}
             else
             {
-                transform.rotation = new Quaternion(0, 0, 0, 0);
+                transform.rotation = new Quaternion(0, 0, 0, 1);
             }
 		}
 		// Movement pauses while AddForce.Traincrash is set, but arrival checks still run.

@@ -120,6 +120,7 @@ public class LevelSceneTests
 		var looping = Obstacle(true);
 		Engine.Run(1);
 		Assert.True(wpobstacle.tyrestop);
+		Assert.Equal(Quaternion.identity, once.transform.rotation);
 		AddForce.Traincrash = true;
 		float x = once.transform.position.x;
 		Engine.Run(0.5f);
