@@ -43,7 +43,7 @@ public class NewStore : MonoBehaviour {
 		}
 		if (ClickedButton == "close")
 		{
-			StoreObj.gameObject.SetActive(false);
+			StoreObj.SetActive(false);
 		}
 	}
 }

@@ -20,12 +20,12 @@ public class RotateArrow : MonoBehaviour {
         // tracks array throws below.
         while (i < tracks.Length)
         {
-            tracks[i].gameObject.SetActive(false);
-            Textures[i].gameObject.SetActive(false);
+            tracks[i].SetActive(false);
+            Textures[i].SetActive(false);
             i++;
         }
-        tracks[index].gameObject.SetActive(true);
-        Textures[index].gameObject.SetActive(true);
+        tracks[index].SetActive(true);
+        Textures[index].SetActive(true);
     }
 
     void OnMouseDown()
@@ -43,12 +43,12 @@ public class RotateArrow : MonoBehaviour {
             int i = 0;
             while (i < tracks.Length)
             {
-                tracks[i].gameObject.SetActive(false);
-                Textures[i].gameObject.SetActive(false);
+                tracks[i].SetActive(false);
+                Textures[i].SetActive(false);
                 i++;
             }
-            tracks[index].gameObject.SetActive(true);
-            Textures[index].gameObject.SetActive(true);
+            tracks[index].SetActive(true);
+            Textures[index].SetActive(true);
         }
     }
 

@@ -34,7 +34,7 @@ public class SelectLevel : MonoBehaviour
 
         Home = GUIUtils.FindAndFit("Home");
         BlackScreen = GUIUtils.FindAndFit("BlackScreen");
-        BlackScreen.GetComponent<GUITexture>().pixelInset = new Rect(0, 0, Screen.width, Screen.height);
+        BlackScreen.pixelInset = new Rect(0, 0, Screen.width, Screen.height);
         Levelselect = GUIUtils.FindAndFit("Levelselect");
         NextBt = GUIUtils.FindAndFit("NextBt");
         BackBt = GUIUtils.FindAndFit("BackBt");
@@ -66,7 +66,7 @@ public class SelectLevel : MonoBehaviour
         col.a = 0;
      for (int i = 1; i <=Levels.Length; i++)
      {
-         Levels[i-1].gameObject.GetComponent<GUITexture>().color = col;
+         Levels[i-1].color = col;
          Levels[i-1].gameObject.SetActive(false);
      }
      col.r= 0.5f;
@@ -82,7 +82,7 @@ public class SelectLevel : MonoBehaviour
     {  
         for (int i = 1; i <= 10; i++)
         {
-            Levels[i - 1].gameObject.GetComponent<GUITexture>().color = col;
+            Levels[i - 1].color = col;
             Levels[i - 1].gameObject.SetActive(true);
             print("heloo");
         }
@@ -92,7 +92,7 @@ public class SelectLevel : MonoBehaviour
    {  
        for (int i = 11; i <= 20; i++)
        {
-           Levels[i - 1].gameObject.GetComponent<GUITexture>().color = col;
+           Levels[i - 1].color = col;
            Levels[i - 1].gameObject.SetActive(true);
            print("heloo");
        }
@@ -102,7 +102,7 @@ public class SelectLevel : MonoBehaviour
    {
        for (int i = 21; i <= 30; i++)
        {
-           Levels[i - 1].gameObject.GetComponent<GUITexture>().color = col;
+           Levels[i - 1].color = col;
            Levels[i - 1].gameObject.SetActive(true);
            print("heloo");
        }
@@ -110,12 +110,12 @@ public class SelectLevel : MonoBehaviour
 
    void clickcontrol(Vector2 pos)
    {
-        if (Home.GetComponent<GUITexture>().GetScreenRect().Contains(pos))
+        if (Home.GetScreenRect().Contains(pos))
         {
 
             Application.LoadLevel("Menu"); 
         }
-        if (NextBt.GetComponent<GUITexture>().GetScreenRect().Contains(pos))
+        if (NextBt.GetScreenRect().Contains(pos))
         {
             // Each step hides the levels first, so no buttons show while the maps slide. The
             // incoming map's onComplete then reveals its 10 levels.
@@ -138,7 +138,7 @@ public class SelectLevel : MonoBehaviour
                 NextBt.gameObject.SetActive(false);
             }
         }
-        if (BackBt.GetComponent<GUITexture>().GetScreenRect().Contains(pos))
+        if (BackBt.GetScreenRect().Contains(pos))
         {
             if (count == 3)
             {
@@ -162,7 +162,7 @@ public class SelectLevel : MonoBehaviour
         
         // Only active levels respond. This limits clicks to the map that is currently shown.
         for (int i = 1; i <= 30; i++) {
-            if (Levels[i - 1].GetComponent<GUITexture>().GetScreenRect().Contains(pos))
+            if (Levels[i - 1].GetScreenRect().Contains(pos))
             {
                 if (Levels[i - 1].gameObject.activeInHierarchy)
                 {

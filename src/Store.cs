@@ -47,50 +47,50 @@ public class Store : MonoBehaviour
         StorePage = GameObject.Find("StorePage");
         StoreBlack = GUIUtils.FindAndFit("StoreBlack");
         Back = GUIUtils.FindAndFit("Back");
-        StoreBlack.GetComponent<GUITexture>().pixelInset = new Rect(0, 0, Screen.width, Screen.height);
+        StoreBlack.pixelInset = new Rect(0, 0, Screen.width, Screen.height);
      
 
         // Slides the store page in to x 0. Back slides it out to x 3.
-        iTween.MoveTo(StorePage.gameObject, iTween.Hash("x", 0, "time", 0.5, "delay", 0));
+        iTween.MoveTo(StorePage, iTween.Hash("x", 0, "time", 0.5, "delay", 0));
     }
     void clickcontrol(Vector2 pos)
     {
         // Button checks are not exclusive. A point inside overlapping rects fires each of the
         // matching actions.
-        if (Back.GetComponent<GUITexture>().GetScreenRect().Contains(pos))
+        if (Back.GetScreenRect().Contains(pos))
         {
-            iTween.MoveTo(StorePage.gameObject, iTween.Hash("x", 3, "time", 0.5, "delay", 0));
+            iTween.MoveTo(StorePage, iTween.Hash("x", 3, "time", 0.5, "delay", 0));
             print("clicked");
             isStore = false;
         }
-        if (buy1.GetComponent<GUITexture>().GetScreenRect().Contains(pos))
+        if (buy1.GetScreenRect().Contains(pos))
         {
             print("no ads willcome");
             // Only starts the purchase. The purchase result is handled outside this class.
             GoogleIAB.purchaseProduct(InAppPurchaseManager.allSkus[0]);
         }
-        if (buy2.GetComponent<GUITexture>().GetScreenRect().Contains(pos))
+        if (buy2.GetScreenRect().Contains(pos))
         {
             print("5 seconds purchased");
             GoogleIAB.purchaseProduct(InAppPurchaseManager.allSkus[1]);
 
         }
-        if (buy3.GetComponent<GUITexture>().GetScreenRect().Contains(pos))
+        if (buy3.GetScreenRect().Contains(pos))
         {
             print("10 seconds purchased");
             GoogleIAB.purchaseProduct(InAppPurchaseManager.allSkus[2]);
         }
-        if (buy4.GetComponent<GUITexture>().GetScreenRect().Contains(pos))
+        if (buy4.GetScreenRect().Contains(pos))
         {
             print("30 seconds purchased");
             GoogleIAB.purchaseProduct(InAppPurchaseManager.allSkus[3]);
         }
-        if (buy5.GetComponent<GUITexture>().GetScreenRect().Contains(pos))
+        if (buy5.GetScreenRect().Contains(pos))
         {
             print("60 seconds purchased");
             GoogleIAB.purchaseProduct(InAppPurchaseManager.allSkus[4]);
         }
-        if (buy6.GetComponent<GUITexture>().GetScreenRect().Contains(pos))
+        if (buy6.GetScreenRect().Contains(pos))
         {
             print("180 seconds purchased");
             GoogleIAB.purchaseProduct(InAppPurchaseManager.allSkus[5]);

@@ -46,7 +46,7 @@ public class menunew : MonoBehaviour {
 		settings = GUIUtils.FindAndFit ("settings");
 		title = GUIUtils.FindAndFit ("title");
 		achivment = GUIUtils.FindAndFit ("achivment");
-		play = GUIUtils.FindAndFit ("play") as GUITexture;
+		play = GUIUtils.FindAndFit ("play");
 		moregames= GUIUtils.FindAndFit ("moregames");
 		leaderboard= GUIUtils.FindAndFit ("leaderboard");
 		preview = GUIUtils.FindAndFit ("prw");
@@ -137,18 +137,18 @@ public class menunew : MonoBehaviour {
 		// either state.
 		if(!settingson)
 		{
-			if(settings.GetComponent<GUITexture>().GetScreenRect().Contains(pos))
+			if(settings.GetScreenRect().Contains(pos))
 			{
 				settingson=true;
 				settingsfun();
 			}
-			if(play.GetComponent<GUITexture>().GetScreenRect().Contains(pos))
+			if(play.GetScreenRect().Contains(pos))
 			{
 				Application.LoadLevel("SelectLevel");
 			}
 		}
 		
-		if(home.GetComponent<GUITexture>().GetScreenRect().Contains(pos))
+		if(home.GetScreenRect().Contains(pos))
 		{
 			settingsremove();
 		}

@@ -42,7 +42,6 @@ namespace UnityEngine
 		public Transform transform { get; private set; }
 		public bool activeSelf { get; private set; }
 		public bool activeInHierarchy { get { return activeSelf; } }
-		public GameObject gameObject { get { return this; } }
 
 		public GameObject(string name)
 		{
