@@ -110,14 +110,9 @@ public class PushNotificator : MonoBehaviour
 				{
 					// Replaces the character at trainno with '1' and keeps the length. For
 					// example, train 3 on "1000000000" gives "1001000000".
-					string newstrr = oldtstr.Remove(trainno, 1);
-					string newstrr2 = newstrr.Insert(trainno, "1");
+					PlayerPrefs.SetString(GlobalVariables.sTrainsUnlockedString, oldtstr.Remove(trainno, 1).Insert(trainno, "1"));
 
-					PlayerPrefs.SetString(GlobalVariables.sTrainsUnlockedString, newstrr2);
-
-					string value1 = PlayerPrefs.GetString(GlobalVariables.sTrainsUnlockedString);
-
-					Debug.Log("trains push data " + value1);
+					Debug.Log("trains push data " + PlayerPrefs.GetString(GlobalVariables.sTrainsUnlockedString));
 				}
 			}
 

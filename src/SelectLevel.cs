@@ -178,8 +178,7 @@ public class SelectLevel : MonoBehaviour
                         Application.LoadLevel(Menu.LevelNo);
                         // The time bonus is read at index i - 2, so level 2 uses element 0. The
                         // stored array must have at least 29 entries.
-                        int[] tempTimeBonusArray = PlayerPrefsX.GetIntArray("gameEnum.RemainingTime");
-                        StartGame.initTime = 10 + tempTimeBonusArray[i - 2];
+                        StartGame.initTime = 10 + PlayerPrefsX.GetIntArray("gameEnum.RemainingTime")[i - 2];
                     }
                     else if (i > 20)
                     {
@@ -187,8 +186,7 @@ public class SelectLevel : MonoBehaviour
                         // Menu.CurrentLevel keeps i.
                         Menu.LevelNo = "Level" + (i + 10);
                         Application.LoadLevel(Menu.LevelNo);
-                        int[] tempTimeBonusArray = PlayerPrefsX.GetIntArray("gameEnum.RemainingTime");
-                        StartGame.initTime = 10 + tempTimeBonusArray[i - 2];
+                        StartGame.initTime = 10 + PlayerPrefsX.GetIntArray("gameEnum.RemainingTime")[i - 2];
                  
                     }
                 }

@@ -164,10 +164,9 @@ public class SelectLevelNew : MonoBehaviour
                     Menu.CurrentLevel = i;
                     Menu.LevelNo = "Level" + i;
 
-                    int tempTimeBonusArray = PlayerPrefs.GetInt("Time1");
                     // The base time is 30 seconds plus the stored "Time1" bonus, which is never
                     // negative.
-                    StartGame.initTime = 30 + tempTimeBonusArray;
+                    StartGame.initTime = 30 + PlayerPrefs.GetInt("Time1");
 
                     if (i == 1)
                     {
