@@ -27,10 +27,10 @@ public class PushNotificator : MonoBehaviour
 		GameConfigs2015.TesterEventIm += imtester;
 	}
 
-	void imtester(bool iam)
+	void imtester(bool isTester)
 	{
 
-		if (iam == true)
+		if (isTester == true)
 		{
 			Debug.Log("I'm tester..");
 			setPushTag("testertimuz", "1");
@@ -76,20 +76,20 @@ public class PushNotificator : MonoBehaviour
 				// coins away.
 				if (int.TryParse(additionalData["coins"].ToString(), out coins) && coins > 0)
 				{
-					int NeWCOINS = PlayerPrefs.GetInt(GlobalVariables.sTotalCoinsAvaliable);
+					int totalCoins = PlayerPrefs.GetInt(GlobalVariables.sTotalCoinsAvaliable);
 
 					// A negative stored total is treated as 0 before the reward is added.
-					if (NeWCOINS < 0)
-						NeWCOINS = 0;
+					if (totalCoins < 0)
+						totalCoins = 0;
 
 					// The sum saturates at int.MaxValue instead of wrapping. For example, a total
 					// of 2147483600 plus 100 coins is stored as 2147483647.
-					if (NeWCOINS > int.MaxValue - coins)
-						NeWCOINS = int.MaxValue;
+					if (totalCoins > int.MaxValue - coins)
+						totalCoins = int.MaxValue;
 					else
-						NeWCOINS += coins;
+						totalCoins += coins;
 
-					PlayerPrefs.SetInt(GlobalVariables.sTotalCoinsAvaliable, NeWCOINS);
+					PlayerPrefs.SetInt(GlobalVariables.sTotalCoinsAvaliable, totalCoins);
 
 					gameConfigs.mee.jarToast(coins.ToString() + " Coins added successfully..");
 				}
@@ -102,15 +102,15 @@ public class PushNotificator : MonoBehaviour
 
 				// The unlock string holds one character per train, with '1' meaning unlocked. The
 				// default leaves only train 0 unlocked.
-				string oldtstr = PlayerPrefs.GetString(GlobalVariables.sTrainsUnlockedString, "1000000000");
+				string trainsUnlocked = PlayerPrefs.GetString(GlobalVariables.sTrainsUnlockedString, "1000000000");
 
 				// The index must fall inside the stored string. Otherwise Remove or Insert would
 				// throw.
-				if (int.TryParse(additionalData["train"].ToString(), out trainno) && trainno >= 0 && trainno < oldtstr.Length)
+				if (int.TryParse(additionalData["train"].ToString(), out trainno) && trainno >= 0 && trainno < trainsUnlocked.Length)
 				{
 					// Replaces the character at trainno with '1' and keeps the length. For
 					// example, train 3 on "1000000000" gives "1001000000".
-					PlayerPrefs.SetString(GlobalVariables.sTrainsUnlockedString, oldtstr.Remove(trainno, 1).Insert(trainno, "1"));
+					PlayerPrefs.SetString(GlobalVariables.sTrainsUnlockedString, trainsUnlocked.Remove(trainno, 1).Insert(trainno, "1"));
 
 					Debug.Log("trains push data " + PlayerPrefs.GetString(GlobalVariables.sTrainsUnlockedString));
 				}
@@ -122,11 +122,11 @@ public class PushNotificator : MonoBehaviour
 	}
 
 
-	public static void setPushTag(string keyyy, string valuee)
+	public static void setPushTag(string key, string value)
 	{
 
 
-		OneSignal.SendTag(keyyy, valuee);
+		OneSignal.SendTag(key, value);
 
 	}
 

@@ -10,7 +10,7 @@ public class trainmoving : MonoBehaviour
 	public Transform[] waypoints;
 	public float speed = 2;
     public bool loop;
-	private Vector3 tsrmposi;
+	private Vector3 startPosition;
 	private Vector3 currentHeading; 
 	private Vector3 targetHeading;
 	
@@ -24,7 +24,7 @@ public class trainmoving : MonoBehaviour
 	{
 		StartCoroutine(wait());
 		// Captured before any movement, this is the point the object jumps back to.
-		tsrmposi = transform.position;
+		startPosition = transform.position;
 		_transform = transform;
 		targetwaypoint = 0;
 		tyrestop = false;
@@ -51,7 +51,7 @@ public class trainmoving : MonoBehaviour
 			}
 			else
 			{
-				transform.position = tsrmposi;
+				transform.position = startPosition;
                 for (int i = 0; i < Trains.Length; i++)
                 {
                     Trains[i].SetActive(false);
