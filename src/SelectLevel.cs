@@ -161,7 +161,7 @@ public class SelectLevel : MonoBehaviour
         }
         
         // Only active levels respond. This limits clicks to the map that is currently shown.
-        for (int i = 1; i <= 30; i++) {
+        for (int i = 1; i <= Levels.Length; i++) {
             if (Levels[i - 1].GetScreenRect().Contains(pos))
             {
                 if (Levels[i - 1].gameObject.activeInHierarchy)

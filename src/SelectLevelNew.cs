@@ -154,7 +154,7 @@ public class SelectLevelNew : MonoBehaviour
                 Application.LoadLevel("menu_test");
             }
 
-            for (int i = 1; i <= 30; i++)
+            for (int i = 1; i <= Levels.Length; i++)
             {
                 if (hit.transform.name == "Lv" + i && !isMoving)
                 {
